@@ -23,6 +23,7 @@ namespace EvleLio
         public static string mCyriVia = "symeren";
         public static string mGaldeVan = "symeren 호출";
         public static string mGaldeVanTitle = "symeren 호출 로그인";
+        public static string mNowWaitingCall = "symeren 호출";
         public static string mExit = "종료";
         public static string mCancel = "취소";
         public static string mWaiting = "대기";

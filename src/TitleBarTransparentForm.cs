@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Web.Script.Serialization;
 using System.Web.UI;
-using Busking.PrintUtil;
 
 
 namespace EvleLio
