@@ -44,7 +44,7 @@ namespace EvleLio
         /// </summary>
         private void MiniForm_Load(object sender, EventArgs e)
         {
-            GlobalVarClass.localPath = AppDomain.CurrentDomain.BaseDirectory;
+            GlobalVarClass.localPath = Path.GetDirectoryName(typeof(MiniForm).Assembly.Location) + Path.DirectorySeparatorChar;
             ini = new iniUtil(GlobalVarClass.localPath + GlobalStringVarClass.mIniFileName);
 
             GlobalVarClass.baseUrl = ini.GetIniValue("API Info", "Base Url");
@@ -198,14 +198,16 @@ namespace EvleLio
             lbServerName.Text = servername;
             logUtil = new LevelLogUtil(servername + "_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
             StartCheckWaitingStatus(period);
+            waitingTimer.Start();
         }
 
+        /// <summary>
+        /// Sets the polling period; the timer itself runs once a counter is set (setKioskInfo).
+        /// </summary>
         public void StartCheckWaitingStatus(int seconds)
         {
             period = seconds;
-            waitingTimer.Stop();
             waitingTimer.Interval = seconds * 1000;
-            waitingTimer.Start();
         }
 
         private void waitingTimer_Tick(object sender, EventArgs e)

@@ -2,7 +2,7 @@
  * WritePrivateProfileString), which Linux has not. Built into libkernel32.so beside each assembly
  * that runs iniUtil, where Mono looks for it. Strings arrive as UTF-8. As on Windows: sections and
  * keys match without regard to case; a missing file, section or key gives the default; the value is
- * cut to fit the buffer; a write creates the file, section or key as needed; a null key removes the
+ * cut to fit the buffer (bytes, at a character boundary); a write creates the file, section or key as needed; a null key removes the
  * whole section and a null value removes the key. */
 #include <stdio.h>
 #include <stdlib.h>
@@ -108,14 +108,22 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     char copy[4096], *value = NULL;
     const char *result = def ? def : "";
     int start, end;
+    size_t len;
     load(filePath, &ini);
     start = find_section(&ini, section, &end);
     if (start >= 0 && find_key(&ini, start, end, key, &value, copy) >= 0) result = value;
-    if (size <= 0) { release(&ini); return 0; }
-    strncpy(retVal, result, size - 1);
-    retVal[size - 1] = '\0';
+    len = strlen(result);
+    if (len > (size_t)(size > 0 ? size - 1 : 0)) {
+        /* cut to the buffer without splitting a UTF-8 character */
+        len = size > 0 ? size - 1 : 0;
+        while (len > 0 && ((unsigned char)result[len] & 0xC0) == 0x80) len--;
+    }
+    if (size > 0) {
+        memcpy(retVal, result, len);
+        retVal[len] = '\0';
+    }
     release(&ini);
-    return (int)strlen(retVal);
+    return (int)len;
 }
 
 long WritePrivateProfileString(const char *section, const char *key, const char *val,
