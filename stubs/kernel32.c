@@ -2,8 +2,8 @@
  * WritePrivateProfileString), which Linux has not. Built into libkernel32.so beside each assembly
  * that runs iniUtil, where Mono looks for it. Strings arrive as UTF-8. As on Windows: sections and
  * keys match without regard to case; a missing file, section or key gives the default; the value is
- * cut to fit the buffer (bytes, at a character boundary); a write creates the file, section or key as needed; a null key removes the
- * whole section and a null value removes the key. */
+ * cut to fit the buffer (in bytes, at a character boundary); a write creates the file, section or
+ * key as needed; a null key removes the whole section and a null value removes the key. */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
