@@ -19,7 +19,6 @@ namespace EvleLio
         private LevelLogUtil logUtil;
         private MakeParams makeParams = new MakeParams();
 
-        private int period = 3;
         private string callText = GlobalStringVarClass.mWaiting.Trim();
         private string recallText = GlobalStringVarClass.mReCall.Trim();
         private bool userCustom;
@@ -86,7 +85,7 @@ namespace EvleLio
             logUtil = new LevelLogUtil(ini.GetIniValue("API Info", "Server Name") + "_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
 
             string pollingPeriod = ini.GetIniValue("API Info", "Polling Period");
-            period = pollingPeriod != "" ? int.Parse(pollingPeriod) : 3;
+            StartCheckWaitingStatus(pollingPeriod != "" ? int.Parse(pollingPeriod) : 3);
 
             string callButtonText = ini.GetIniValue("Form configuration", "Call Button Text");
             string reCallButtonText = ini.GetIniValue("Form configuration", "ReCall Button Text");
@@ -197,7 +196,6 @@ namespace EvleLio
             lbSpotName.Text = spotInfo.spotname;
             lbServerName.Text = servername;
             logUtil = new LevelLogUtil(servername + "_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
-            StartCheckWaitingStatus(period);
             waitingTimer.Start();
         }
 
@@ -206,7 +204,6 @@ namespace EvleLio
         /// </summary>
         public void StartCheckWaitingStatus(int seconds)
         {
-            period = seconds;
             waitingTimer.Interval = seconds * 1000;
         }
 
@@ -248,24 +245,27 @@ namespace EvleLio
             btnCall.Text = GlobalStringVarClass.mCalling;
             btnCall.Refresh();
 
-            Dictionary<string, object> called = Request(GlobalVarClass.BuskingApi.GetCallUser, GlobalVarClass.headApiUrl + GlobalVarClass.bodyPointInfoUrl + spotInfo.spotid + GlobalVarClass.tailCallUrl, makeParams.getCallActionParam(spotInfo.servername), true) as Dictionary<string, object>;
-            if (called != null)
-            {
-                lastNumber = called["number"].ToString();
-                WriteLog(1, "call " + lastNumber);
-            }
+            CallAction(GlobalVarClass.tailCallUrl, "call ");
             CheckWaitingStatus();
         }
 
         private void Recall()
         {
-            Dictionary<string, object> called = Request(GlobalVarClass.BuskingApi.GetCallUser, GlobalVarClass.headApiUrl + GlobalVarClass.bodyPointInfoUrl + spotInfo.spotid + GlobalVarClass.tailRecallUrl, makeParams.getCallActionParam(spotInfo.servername), true) as Dictionary<string, object>;
+            CallAction(GlobalVarClass.tailRecallUrl, "recall ");
+            ShowStatus();
+        }
+
+        /// <summary>
+        /// Request 6 or 7 for this counter; the number it answers becomes the one the recall button shows.
+        /// </summary>
+        private void CallAction(string tailUrl, string logText)
+        {
+            Dictionary<string, object> called = Request(GlobalVarClass.BuskingApi.GetCallUser, GlobalVarClass.headApiUrl + GlobalVarClass.bodyPointInfoUrl + spotInfo.spotid + tailUrl, makeParams.getCallActionParam(spotInfo.servername), true) as Dictionary<string, object>;
             if (called != null)
             {
                 lastNumber = called["number"].ToString();
-                WriteLog(1, "recall " + lastNumber);
+                WriteLog(1, logText + lastNumber);
             }
-            ShowStatus();
         }
 
         private void btnCall_Click(object sender, EventArgs e)
