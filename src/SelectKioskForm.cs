@@ -149,9 +149,9 @@ namespace EvleLio
                     g.FillPath(brush, path);
                 }
 
-                Pen p =
-                    new Pen(Color.FromArgb(194, 195, 195, 195));
-                g.DrawPath(p, path);
+                using (Pen p =
+                    new Pen(Color.FromArgb(194, 195, 195, 195)))
+                    g.DrawPath(p, path);
             }
         }
 

@@ -103,7 +103,6 @@ namespace EvleLio
             lvSpotList.Top = 150;
             lvSpotList.Width = 320;
             lvSpotList.Height = 282;
-            lvSpotList.BringToFront();
 
             lvSpotList.LargeImageList = imageList1;
             lvSpotList.SelectedIndexChanged += lvSpotList_SelectedIndexChanged;
@@ -129,6 +128,7 @@ namespace EvleLio
                 lvSpotList.Items[0].Selected = true;
             }
             this.Controls.Add(lvSpotList);
+            lvSpotList.BringToFront();
         }
 
         private void lvSpotList_SelectedIndexChanged(object sender, EventArgs e)

@@ -308,6 +308,7 @@ namespace EvleLio
             mFrom.setFormTitle(mTitle);
             mFrom.setFormMessage(msg);
             mFrom.ShowDialog();
+            mFrom.Dispose();
         }
     }
 }
