@@ -60,9 +60,10 @@ namespace EvleLio
             string spotName = ini.GetIniValue("API Info", "Spot Name");
             string serverName = ini.GetIniValue("API Info", "Server Name");
 
+            LoginForm loginForm = new LoginForm(this);
             if (GetIniBool("API Info", "Auto Login") && email != "" && password != "" && spotId != "" && spotName != "" && serverName != "")
             {
-                if (new LoginForm(this).Login(email, password))
+                if (loginForm.Login(email, password))
                 {
                     spotInfo.spotid = spotId;
                     spotInfo.spotname = spotName;
@@ -72,7 +73,7 @@ namespace EvleLio
                 }
             }
 
-            new LoginForm(this).Show();
+            loginForm.Show();
         }
 
         /// <summary>
