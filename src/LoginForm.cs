@@ -16,8 +16,8 @@ namespace EvleLio
         }
 
         /// <summary>
-        /// Requests 1 to 3: the user's token, a code for it, and the API token that the later
-        /// requests carry. On success the user goes into MiniForm.spotInfo and email and password
+        /// Logs in, asks for a code with the user's token and trades it for the API token that the
+        /// later requests carry. On success the user goes into MiniForm.spotInfo and email and password
         /// into config.ini.
         /// </summary>
         internal bool Login(string email, string password)

@@ -257,7 +257,7 @@ namespace EvleLio
         }
 
         /// <summary>
-        /// Request 6 or 7 for this counter; the number it answers becomes the one the recall button shows.
+        /// Asks the service to call or recall for this counter; the number it answers becomes the one the recall button shows.
         /// </summary>
         private void CallAction(string tailUrl, string logText)
         {
