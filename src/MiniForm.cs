@@ -92,7 +92,7 @@ namespace EvleLio
             string reCallButtonText = ini.GetIniValue("Form configuration", "ReCall Button Text");
             SetCallReCallText(callButtonText != "" ? callButtonText : GlobalStringVarClass.mWaiting.Trim(),
                               reCallButtonText != "" ? reCallButtonText : GlobalStringVarClass.mReCall.Trim());
-            SetETC(GetIniBool("API Info", "Use UserCustom"));
+            SetUserCustom(GetIniBool("API Info", "Use UserCustom"));
 
             string callShortcut = ini.GetIniValue("Etc Settings", "Call Shortcut");
             string recallShortcut = ini.GetIniValue("Etc Settings", "Recall Shortcut");
@@ -317,7 +317,7 @@ namespace EvleLio
         /// <summary>
         /// True: the buttons show the texts of SetCallReCallText; false: the defaults.
         /// </summary>
-        public void SetETC(bool userCustom)
+        public void SetUserCustom(bool userCustom)
         {
             this.userCustom = userCustom;
             ShowStatus();

@@ -256,7 +256,7 @@ namespace EvleLio
             // 사용자화 표시 설정
             ini.SetIniValue("API Info", "Use UserCustom", Convert.ToString(cbUserCustom.Checked));
             miniFormInterface.SetCallReCallText(tbCallButtonText.Text, tbReCallButtonText.Text);
-            miniFormInterface.SetETC(cbUserCustom.Checked);
+            miniFormInterface.SetUserCustom(cbUserCustom.Checked);
             // The period item text is the interval; "5" gives 5, which the label shows as seconds.
             miniFormInterface.StartCheckWaitingStatus(int.Parse(cbPeriod.SelectedItem.ToString()));
 

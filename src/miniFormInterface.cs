@@ -8,7 +8,7 @@ namespace EvleLio
         void SetCallKeyHook(string key, bool on);
         void SetRecallKeyHook(string key, bool on);
         void SetCallReCallText(string callText, string recallText);
-        void SetETC(bool userCustom);
+        void SetUserCustom(bool userCustom);
         void StartCheckWaitingStatus(int seconds);
         void SetShowWaitingTime(bool on);
         void StartStopAlwaytTopTimer(bool on);
