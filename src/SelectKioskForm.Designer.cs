@@ -23,7 +23,7 @@ namespace EvleLio
             this.lbSelectKioskCancel = new System.Windows.Forms.Label();
             this.pbSelectKioskSelect = new System.Windows.Forms.PictureBox();
             this.pbSelectKioskCancel = new System.Windows.Forms.PictureBox();
-            this.tbWindow = new System.Windows.Forms.TextBox();
+            this.tbServerName = new System.Windows.Forms.TextBox();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.pbSelectKioskSelect)).BeginInit();
             this.pbSelectKioskSelect.SuspendLayout();
@@ -100,14 +100,14 @@ namespace EvleLio
             this.pbSelectKioskCancel.TabIndex = 9;
             this.pbSelectKioskCancel.TabStop = false;
             // 
-            // tbWindow
+            // tbServerName
             // 
-            this.tbWindow.Font = new System.Drawing.Font("맑은 고딕", 18F, System.Drawing.FontStyle.Bold);
-            this.tbWindow.Location = new System.Drawing.Point(102, 221);
-            this.tbWindow.Name = "tbWindow";
-            this.tbWindow.Size = new System.Drawing.Size(250, 39);
-            this.tbWindow.TabIndex = 11;
-            this.tbWindow.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tbWindow_KeyUp);
+            this.tbServerName.Font = new System.Drawing.Font("맑은 고딕", 18F, System.Drawing.FontStyle.Bold);
+            this.tbServerName.Location = new System.Drawing.Point(102, 221);
+            this.tbServerName.Name = "tbServerName";
+            this.tbServerName.Size = new System.Drawing.Size(250, 39);
+            this.tbServerName.TabIndex = 11;
+            this.tbServerName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tbServerName_KeyUp);
             // 
             // imageList1
             // 
@@ -121,7 +121,7 @@ namespace EvleLio
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(454, 551);
-            this.Controls.Add(this.tbWindow);
+            this.Controls.Add(this.tbServerName);
             this.Controls.Add(this.pbSelectKioskCancel);
             this.Controls.Add(this.pbSelectKioskSelect);
             this.Controls.Add(this.lbSelectKioskInfo);
@@ -146,7 +146,7 @@ namespace EvleLio
         private System.Windows.Forms.Label lbSelectKioskSelect;
         private System.Windows.Forms.PictureBox pbSelectKioskSelect;
         private System.Windows.Forms.PictureBox pbSelectKioskCancel;
-        private System.Windows.Forms.TextBox tbWindow;
+        private System.Windows.Forms.TextBox tbServerName;
         private System.Windows.Forms.ImageList imageList1;
     }
 }

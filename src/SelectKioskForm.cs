@@ -67,14 +67,14 @@ namespace EvleLio
             titleBar.MouseUp += new MouseEventHandler(pnTitleBar_MouseUp);
             titleBar.Show();
 
-            tbWindow.Visible = true;
+            tbServerName.Visible = true;
 
             lbSelectKioskTitle.Text = GlobalStringVarClass.mServerName;
             lbSelectKioskInfo.Text = GlobalStringVarClass.mServerNameInfo;
 
             // The text box is prefilled with the last saved name, so pressing Enter at once keeps
             // the previous choice.
-            tbWindow.Text = ini.GetIniValue("API Info", "Server Name");
+            tbServerName.Text = ini.GetIniValue("API Info", "Server Name");
         }
 
         private void pnTitleBar_MouseDown(object sender, MouseEventArgs e)
@@ -118,12 +118,12 @@ namespace EvleLio
         /// </summary>
         private void setKioskName()
         {
-            MiniForm.spotInfo.servername = tbWindow.Text;
-            this.selectKioskFormInterface.setKioskInfo(tbWindow.Text);
+            MiniForm.spotInfo.servername = tbServerName.Text;
+            this.selectKioskFormInterface.setKioskInfo(tbServerName.Text);
 
             Application.OpenForms["SelectKioskForm"].Close();
 
-            ini.SetIniValue("API Info", "Server Name", tbWindow.Text);
+            ini.SetIniValue("API Info", "Server Name", tbServerName.Text);
         }
 
         private void pnSelectKioskSelect_Paint(object sender, PaintEventArgs e)
@@ -157,10 +157,10 @@ namespace EvleLio
 
         public void setServername(string servername)
         {
-            tbWindow.Text = servername;
+            tbServerName.Text = servername;
         }
 
-        private void tbWindow_KeyUp(object sender, KeyEventArgs e)
+        private void tbServerName_KeyUp(object sender, KeyEventArgs e)
         {
             // KeyUp rather than KeyDown, so the Enter press that closes the form has already been
             // released.

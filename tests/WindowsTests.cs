@@ -46,7 +46,7 @@ namespace EvleLio.Tests
                 Click(Find<Button>(login, "btnLogin"));
                 Click(Find<Label>(Open<SelectSpotForm>(), "lbSelectSpotSelect"));
                 SelectKioskForm kioskForm = Open<SelectKioskForm>();
-                TextBox name = Find<TextBox>(kioskForm, "tbWindow");
+                TextBox name = Find<TextBox>(kioskForm, "tbServerName");
                 Assert.Equal("1번", name.Text);
 
                 name.Text = "2번";
