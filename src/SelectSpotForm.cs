@@ -205,7 +205,7 @@ namespace EvleLio
         /// Clearing empties the lists passed in by setSpotArray, so the caller's lists are emptied
         /// too when this form closes.
         /// </summary>
-        private void removeAllInfoButtons()
+        private void clearSpotArray()
         {
             spotIdArrayList.Clear();
             spotNameArrayList.Clear();
@@ -213,7 +213,7 @@ namespace EvleLio
 
         private void SelectSpotForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            removeAllInfoButtons();
+            clearSpotArray();
         }
     }
 }
